@@ -1,0 +1,14 @@
+namespace PelveBex.EvilOfDarkness.Database.Game
+{
+    using MariaDB.Data;
+    using PelveBex.Network;
+    using TYPE = TableAbilityApperanceStorage;
+    using MariaDB.Data.Cjd;
+
+    /// <summary>
+    /// 어빌리티 획득 보관리스트 Dao입니다.
+    /// </summary>
+    public sealed class AbilityApperanceStorageDao
+    {
+    }
+}

@@ -1,0 +1,64 @@
+namespace PelveBex.EvilOfDarkness.Database.Game
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// 'table_shop_buy_count' row formatter
+    /// </summary>
+    public sealed class RePurchaseCountDao
+    {
+        /// <summary>
+        /// Returns the purchase counts for every product the character has bought.
+        /// </summary>
+        public IList<TableRePurchaseCount> Select(ulong characterId)
+        {
+            object whereQuery = new { characterId };
+            var selectParam = new[] { "productCode", "count", "accumulateCount", "updateDatetime"};
+            return GameConnector.dbConnector.Select<TableRePurchaseCount>(whereQuery, selectParam);
+        }
+
+        /// <summary>
+        /// A new row starts with the cumulative count equal to the current count, so a first
+        /// purchase of 3 stores 3 in both.
+        /// </summary>
+        public void Insert(ulong characterId, int productCode, int count, DateTime updateDatetime)
+        {
+            var tableShopBuyCount = new TableRePurchaseCount();
+            tableShopBuyCount.characterId = characterId;
+            tableShopBuyCount.productCode = productCode;
+            tableShopBuyCount.count = count;
+            // A negative count wraps around when cast to ulong.
+            tableShopBuyCount.accumulateCount = (ulong)count;
+            tableShopBuyCount.updateDatetime = updateDatetime;
+
+            GameConnector.dbConnector.Insert<TableRePurchaseCount>(tableShopBuyCount);
+        }
+
+        /// <summary>
+        /// The caller supplies both totals; nothing here adds to the stored values.
+        /// </summary>
+        public void Update(ulong characterId, int productCode, int count, ulong accumulateCount, DateTime updateDatetime)
+        {
+            var tableShopBuyCount = new TableRePurchaseCount();
+            tableShopBuyCount.count = count;
+            tableShopBuyCount.accumulateCount = accumulateCount;
+            tableShopBuyCount.updateDatetime = updateDatetime;
+
+            object whereQuery = new { characterId, productCode };
+            var updateParam = new[] { "count", "accumulateCount", "updateDatetime" };
+
+            GameConnector.dbConnector.Update<TableRePurchaseCount>(tableShopBuyCount, whereQuery, updateParam);
+        }
+
+        /// <summary>
+        /// Deletes by characterId, but through TableShopBuyCount rather than the
+        /// TableRePurchaseCount type used by the other methods.
+        /// </summary>
+        public void Delete(ulong characterId)
+        {
+            object whereQuery = new { characterId };
+            GameConnector.dbConnector.Delete<TableShopBuyCount>(null, whereQuery);
+        }
+    }
+}
