@@ -5,6 +5,7 @@ using PelveBex.EvilOfDarkness.Database.Game;
 using PelveBex.EvilOfDarkness.Database.Log;
 using PelveBex.EvilOfDarkness.Database.Global;
 using PelveBex.EvilOfDarkness.Database.Tool;
+using ToolDao = PelveBex.EvilOfDarkness.Database.Tool.ToolDao;
 
 namespace PelveBex.EvilOfDarkness.Database
 {

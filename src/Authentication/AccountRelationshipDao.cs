@@ -1,8 +1,5 @@
 using System;
-using PelveBex.EvilOfDarkness.Database.Authentication.Table;
-using EOD.Orm.Dapper.AdditionalAttribute;
-using EOD.Orm.Dapper.DatabaseConnect;
-using EOD.Orm.Dapper.DatabaseConnect.Interface.UpdateAttribute;
+using PelveBex.EvilOfDarkness.Orm.Dapper;
 
 namespace PelveBex.EvilOfDarkness.Database.Authentication
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PelveBex.EvilOfDarkness.Database.Authentication.Table;
-using EOD.Orm.Dapper.AdditionalAttribute;
-using EOD.Orm.Dapper.DatabaseConnect.Interface.UpdateAttribute;
+using PelveBex.EvilOfDarkness.Orm.Dapper;
 
 namespace PelveBex.EvilOfDarkness.Database.Authentication
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 
-using PelveBex.EvilOfDarkness.Database.Common;
 
 namespace PelveBex.EvilOfDarkness.Database.Community
 {

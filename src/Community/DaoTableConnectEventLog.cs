@@ -1,6 +1,5 @@
 using System;
 
-using PelveBex.EvilOfDarkness.Database.Common;
 
 namespace PelveBex.EvilOfDarkness.Database.Community
 {

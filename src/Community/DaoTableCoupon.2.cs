@@ -1,5 +1,5 @@
 using System;
-using EodOrm.Dapper;
+using PelveBex.EvilOfDarkness.Orm.Dapper;
 using PelveBex.EvilOfDarkness.Database;
 
 namespace PelveBex.EvilOfDarkness.Database.Community

@@ -1,6 +1,5 @@
 using System.Text;
 
-using PelveBex.EvilOfDarkness.Database.Common;
 
 namespace PelveBex.EvilOfDarkness.Database.Community
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using EodOrm.Dapper;
+using PelveBex.EvilOfDarkness.Orm.Dapper;
 using PelveBex.TimeUtility;
 
 namespace PelveBex.EvilOfDarkness.Database.Community

@@ -1,12 +1,8 @@
 namespace PelveBex.EvilOfDarkness.Database.Configuration
 {
-    using MariaDB.Data;
-    using MariaDB.Data.Cjd;
-    using MariaDB.Data.Cjd.QueryBuilder;
     using System.Collections.Generic;
     using System.Linq;
     using System.Collections;
-    using DatabaseDao = MariaDB.Data.DatabaseDao;
 
     /// <summary>
     /// Reads chat server rows from the configuration database through the shared
@@ -27,7 +23,7 @@ namespace PelveBex.EvilOfDarkness.Database.Configuration
         /// </summary>
         public TableChattingServer Select(ushort serverId)
         {
-            object whereKey = new t<ushort>(serverId);
+            object whereKey = new { serverId = serverId };
             string[] whereColumn = new string[] { "serverId", "url", "port" };
             return ConfigurationConnector.dbConnector.SingleSelect<TableChattingServer>(whereKey, whereColumn, false);
         }

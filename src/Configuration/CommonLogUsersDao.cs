@@ -1,6 +1,5 @@
 namespace PelveBex.EvilOfDarkness.Database.Configuration
 {
-    using MariaDB.Data;
     using System.Diagnostics;
 
     public sealed class CommonLogUsersDao

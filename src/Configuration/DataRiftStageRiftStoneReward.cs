@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Eod.OrmDapper;
+using PelveBex.EvilOfDarkness.Orm.Dapper;
 
 namespace PelveBex.EvilOfDarkness.Database.Configuration
 {

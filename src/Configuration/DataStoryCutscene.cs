@@ -1,5 +1,5 @@
 using System;
-using EodOrm.Dapper;
+using PelveBex.EvilOfDarkness.Orm.Dapper;
 
 namespace PelveBex.EvilOfDarkness.Database.Configuration
 {

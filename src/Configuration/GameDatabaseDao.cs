@@ -1,11 +1,7 @@
 namespace PelveBex.EvilOfDarkness.Database.Configuration
 {
-    using MariaDB.Data;
-    using MariaDB.Data.Cjd;
-    using MariaDB.Data.Cjd.QueryBuilder;
     using System.Collections.Generic;
     using System.Linq;
-    using DatabaseDao = MariaDB.Data.DatabaseDao;
 
     /// <summary>
     /// Reads the game database rows and declares ID range allocation per database.

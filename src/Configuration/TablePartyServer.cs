@@ -1,4 +1,4 @@
-using EodOrm.Dapper;
+using PelveBex.EvilOfDarkness.Orm.Dapper;
 
 namespace PelveBex.EvilOfDarkness.Database.Configuration
 {

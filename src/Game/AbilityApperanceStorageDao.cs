@@ -1,9 +1,5 @@
 namespace PelveBex.EvilOfDarkness.Database.Game
 {
-    using MariaDB.Data;
-    using PelveBex.Network;
-    using TYPE = TableAbilityApperanceStorage;
-    using MariaDB.Data.Cjd;
 
     /// <summary>
     /// 어빌리티 획득 보관리스트 Dao입니다.

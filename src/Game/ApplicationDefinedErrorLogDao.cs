@@ -1,7 +1,5 @@
 namespace PelveBex.EvilOfDarkness.Database.Game
 {
-    using MariaDB.Data;
-    using PelveBex.Network;
 
     /// <summary>
     /// Declares no members or queries.

@@ -2,8 +2,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 {
     using System;
     using System.Collections.Generic;
-    using Eod.Framework.Orm.Dapper;
-    using Eod.Game.Datas.Battle;
+    using PelveBex.EvilOfDarkness.Orm.Dapper;
 
     /// <summary>
     /// 점령전 스테이지 정보 기록에 대한 DAO 객체입니다.

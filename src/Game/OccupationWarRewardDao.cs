@@ -2,8 +2,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 {
     using System;
     using System.Collections.Generic;
-    using Eod.Framework.Orm.Dapper;
-    using Eod.Game.Datas.Battle;
+    using PelveBex.EvilOfDarkness.Orm.Dapper;
 
     /// <summary>
     /// 점령전 보상에 대한 DAO 객체입니다.

@@ -3,9 +3,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using EodOrmDapper.Runtime;
-    using Game.Common;
-    using Game.Common.Data;
+    using PelveBex.EvilOfDarkness.Orm.Dapper;
 
     /// <summary>
     /// 'table_player' row formatter

@@ -1,5 +1,4 @@
 using System;
-using EodGameCommon;
 using PelveBex.EvilOfDarkness.Database.Game;
 
 namespace PelveBex.EvilOfDarkness.Database.Game

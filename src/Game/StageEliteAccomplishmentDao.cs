@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using PelveBex.EvilOfDarkness.Database;
 using PelveBex.Utility;
-using EodGameCommon;
 using System.Diagnostics;
 
 namespace PelveBex.EvilOfDarkness.Database.Game

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PelveBex.EvilOfDarkness.Database;
-using EodGameCommon;
 
 namespace PelveBex.EvilOfDarkness.Database.Game
 {

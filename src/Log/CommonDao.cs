@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PelveBex.EvilOfDarkness.Protocol.Common.Define;
 
 namespace PelveBex.EvilOfDarkness.Database.Log {
     /// <summary>

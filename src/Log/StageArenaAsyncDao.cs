@@ -1,5 +1,4 @@
 using System;
-using PelveBex.EvilOfDarkness.Define.Stage;
 
 namespace PelveBex.EvilOfDarkness.Database.Log {
     /// <summary>

@@ -1,4 +1,3 @@
-using PelveBex.EvilOfDarkness.Define.Stage;
 
 namespace PelveBex.EvilOfDarkness.Database.Log
 {

@@ -1,0 +1,14 @@
+-- The seven databases of DaoManager's groups, and `tool`, which Tool's [SqlTable("tool.x")] names.
+CREATE DATABASE IF NOT EXISTS `eod_authentication` CHARACTER SET utf8mb4;
+CREATE DATABASE IF NOT EXISTS `eod_community` CHARACTER SET utf8mb4;
+CREATE DATABASE IF NOT EXISTS `eod_configuration` CHARACTER SET utf8mb4;
+CREATE DATABASE IF NOT EXISTS `eod_game` CHARACTER SET utf8mb4;
+CREATE DATABASE IF NOT EXISTS `eod_global` CHARACTER SET utf8mb4;
+CREATE DATABASE IF NOT EXISTS `eod_log` CHARACTER SET utf8mb4;
+CREATE DATABASE IF NOT EXISTS `eod_tool` CHARACTER SET utf8mb4;
+CREATE DATABASE IF NOT EXISTS `tool` CHARACTER SET utf8mb4;
+
+CREATE USER IF NOT EXISTS 'eod'@'127.0.0.1' IDENTIFIED BY 'eod';
+CREATE USER IF NOT EXISTS 'eod'@'localhost' IDENTIFIED BY 'eod';
+GRANT ALL PRIVILEGES ON *.* TO 'eod'@'127.0.0.1';
+GRANT ALL PRIVILEGES ON *.* TO 'eod'@'localhost';
