@@ -43,7 +43,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 
         public IList<TablePlayerCharacter> GetPlayerCharacters(ulong userId, bool withNolock = false)
         {
-            var where = new { userId };
+            var where = new { ownerUserId = userId };
             // ReSharper disable once RedundantArgumentDefaultValue
             string[] columns = { "characterId", "characterClassType", "level", "experience", "moneyGameplay", "admission", "admissionRechargeDatetime", "riftKeystone", "stageEffectTickets", "itemInventoryExtensionGrade", "skillPointByPurchase", "skillPointResetCount" };
             return GameConnector.dbConnector.Select<TablePlayerCharacter>(where, columns, withNolock);
@@ -62,7 +62,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         /// </summary>
         public IList<TableEquipmentItem> GetEquipmentItems(ulong characterId, bool withNolock = false)
         {
-            var where = new { characterId, state = (sbyte)0 };
+            var where = new { ownerCharacterId = characterId, state = (sbyte)0 };
             string[] columns = { "itemId", "itemCode", "enhanceLevel", "creationDatetime" };
 
             return GameConnector.dbConnector.Select<TableEquipmentItem>(where, columns, withNolock);
@@ -71,7 +71,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         public TableStageRecord GetStageRecord(ulong characterId, bool withNolock = false)
         {
             var where = new { characterId };
-            string[] columns = { "normal_far_played_act_number", "normal_far_played_stage_number_in_act" };
+            string[] columns = { "normalFarPlayedActNumber", "normalFarPlayedStageNumberInAct" };
 
             return GameConnector.dbConnector.SingleSelect<TableStageRecord>(where, columns, withNolock);
         }
@@ -87,7 +87,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         public IList<TableServant> GetServants(ulong characterId, bool withNolock = false)
         {
             var where = new { characterId };
-            string[] columns = { "servant_code", "grade", "level", "experience" };
+            string[] columns = { "servantCode", "grade", "level", "experience" };
 
             return GameConnector.dbConnector.Select<TableServant>(where, columns, withNolock);
         }
