@@ -11,12 +11,12 @@ namespace PelveBex.EvilOfDarkness.Database.Tests.Game
         private static readonly DateTime Day = new DateTime(2030, 1, 2, 3, 4, 5);
 
         /// <summary>
-        /// Inserts a player whose nickname, authentication number (id * 10 + 7) and Facebook id come
-        /// from its id.
+        /// Inserts a player whose nickname, authentication number and Facebook id come from its id;
+        /// the authentication number is above every id, so it never meets a signed-out player's number.
         /// </summary>
         internal static TablePlayer AddPlayer(ulong userId, int guardianLevel)
         {
-            var player = new TablePlayer(userId, userId * 10 + 7, "p" + userId, 1, 0, 0, guardianLevel, 100, 1, 10, 20, 30, 0, 0, 5,
+            var player = new TablePlayer(userId, userId + 10000000000, "p" + userId, 1, 0, 0, guardianLevel, 100, 1, 10, 20, 30, 0, 0, 5,
                 Day, 0, false, 0, Day, 0, 0, 0, 0, false, Day, Day, "fb" + userId, Day);
             TestDatabase.Dao.Game.playerDao.Insert(player);
             return player;
@@ -53,7 +53,7 @@ namespace PelveBex.EvilOfDarkness.Database.Tests.Game
                 .FirstOrDefault(rows => rows.Count > 0);
             Assert.Equal(new[] { b }, Ids(friends));
 
-            ulong auth = TestDatabase.NewId() * 10 + 3;
+            ulong auth = TestDatabase.NewId() + 20000000000;
             players.UpdatePlayerForInputLogin(a, auth, Day.AddDays(1));
             players.UpdatePlayerForAuthLogin(a, auth, Day.AddDays(2));
             players.UpdateAuthenticationNumber(a, auth + 1);
@@ -132,7 +132,7 @@ namespace PelveBex.EvilOfDarkness.Database.Tests.Game
 
             Assert.True(players.IsPlayerAuthentication(b, pb.authenticationNumber));
             Assert.False(players.IsPlayerAuthentication(b, pa.authenticationNumber));
-            Assert.False(players.IsPlayerAuthentication(TestDatabase.NewId() * 10 + 1));
+            Assert.False(players.IsPlayerAuthentication(TestDatabase.NewId() + 30000000000));
         }
     }
 }
