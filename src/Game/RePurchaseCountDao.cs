@@ -4,7 +4,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
     using System.Collections.Generic;
 
     /// <summary>
-    /// 'table_shop_buy_count' row formatter
+    /// 'table_re_purchase_count' row formatter
     /// </summary>
     public sealed class RePurchaseCountDao
     {
@@ -52,13 +52,12 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         }
 
         /// <summary>
-        /// Deletes by characterId, but through TableShopBuyCount rather than the
-        /// TableRePurchaseCount type used by the other methods.
+        /// Deletes every repurchase count row of the character.
         /// </summary>
         public void Delete(ulong characterId)
         {
             object whereQuery = new { characterId };
-            GameConnector.dbConnector.Delete<TableShopBuyCount>(null, whereQuery);
+            GameConnector.dbConnector.Delete<TableRePurchaseCount>(null, whereQuery);
         }
     }
 }
