@@ -123,7 +123,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
                 nameof(TableGuild.changeMarkDatetime),
 
                 nameof(TableGuild.changeDescriptionCount),
-                "changeDescriptionDateTime",
+                nameof(TableGuild.changeDescriptionDatetime),
 
                 nameof(TableGuild.skillResetCount),
 

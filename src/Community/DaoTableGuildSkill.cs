@@ -69,7 +69,7 @@ VALUES
             var data = new TableGuildSkill(guildId, skillCode, enhanceLevel, DateTime.Now);
 
             Debug.Assert(CommunityDao.dbConnector != null);
-            CommunityDao.dbConnector.Update(data);
+            CommunityDao.dbConnector.Update(data, new { guildId, skillCode });
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
     /// Guild row: identity, mark codes, level and experience, state, master, change counters with
     /// their last-change times, and activity counts.
     /// </summary>
-    [Table("guild")]
+    [Table("table_guild")]
     public sealed class TableGuild
     {
         [Column("guild_id")]

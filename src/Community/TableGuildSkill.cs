@@ -5,9 +5,9 @@ namespace PelveBex.EvilOfDarkness.Database.Community
 {
     /// <summary>
     /// Rows link to a guild through guildId, which has the same column name and type as
-    /// guild.guild_id.
+    /// table_guild.guild_id.
     /// </summary>
-    [Table("guild_skill")]
+    [Table("table_guild_skill")]
     public sealed class TableGuildSkill
     {
         [Column("guild_id")]

@@ -6,7 +6,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
     /// War totals for each guild. All counters are unsigned, so a decrement below zero wraps around
     /// instead of failing.
     /// </summary>
-    [Table("guild_war_record")]
+    [Table("table_guild_war_record")]
     public sealed class TableGuildWarRecord
     {
         [Column("guild_id")]
