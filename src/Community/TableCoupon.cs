@@ -6,7 +6,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
     /// <summary>
     /// Coupon row with a string serial number, five reward/count slots and an expiration date.
     /// </summary>
-    [Table("coupon")]
+    [Table("table_coupon")]
     public sealed class TableCoupon
     {
         /// <summary>

@@ -4,8 +4,8 @@ using System;
 namespace PelveBex.EvilOfDarkness.Database.Community
 {
     /// <summary>
-    /// One row for each coupon use. serial_number has the same column name as in coupon and
-    /// coupon_temp.
+    /// One row for each coupon use. serial_number has the same column name as in table_coupon and
+    /// table_coupon_temp.
     /// </summary>
     [Table("coupon_log")]
     public sealed class TableCouponLog

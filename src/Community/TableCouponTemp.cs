@@ -5,7 +5,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
     /// <summary>
     /// Holds only a serial number, under the same column name as the coupon table.
     /// </summary>
-    [Table("coupon_temp")]
+    [Table("table_coupon_temp")]
     public sealed class TableCouponTemp
     {
         [Column("serial_number")]

@@ -7,7 +7,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
     /// Unlike coupon_log, this log has no serial number or group, only the keyword, the user and
     /// the time.
     /// </summary>
-    [Table("keyword_coupon_log")]
+    [Table("table_keyword_coupon_log")]
     public sealed class TableKeywordCouponLog
     {
         [Column("keyword")]
