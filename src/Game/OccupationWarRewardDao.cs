@@ -20,10 +20,10 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         {
             // The filter is built as raw text instead of an anonymous-object filter because it
             // needs not-equal conditions on state. All inserted values are numbers, so no quoting
-            // is needed. Example: user 7, mode 1, season 3 gives "`user_id` = 7 AND `mode` = 1 AND
-            // `season_numver` = 3", followed by the two state exclusions.
+            // is needed. Example: user 7, season 3 gives "`user_id` = 7 AND `season_number` = 3",
+            // followed by the two state exclusions; the table has no mode column.
             var correlation = string.Format(
-                    "WHERE (`user_id` = {0}) AND (`mode` = {1}) AND (`season_numver` = {2}) AND (`state` != {3}) AND (`state` != {4})", 
+                    "WHERE (`user_id` = {0}) AND (`season_number` = {2}) AND (`state` != {3}) AND (`state` != {4})", 
                     userId,
                     (sbyte)mode,
                     seasonNumber,

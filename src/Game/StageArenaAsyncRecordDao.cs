@@ -31,38 +31,29 @@ namespace PelveBex.EvilOfDarkness.Database.Game
             GameConnector.dbConnector.Update<TableStageArenaAsyncRecord>(column, where, doColumns);
         }
 
-        /// <summary>
-        /// This writes to the stage record table, not the arena one, matching its characterId
-        /// column to the user id.
-        /// </summary>
         public void UpdateStraightWinDefeatCount(ulong userId, int straightWinCount, int straightDefeatCount)
         {
-            var column = new TableStageRecord
+            var column = new TableStageArenaAsyncRecord
             {
-                arenaAsyncStraightWinCount = straightWinCount,
-                arenaAsyncStraightDefeatCount = straightDefeatCount,
+                straightWinCount = straightWinCount,
+                straightDefeatCount = straightDefeatCount,
                 updateDatetime = DateTime.Now
             };
-            // The user id is passed under the name characterId because that is the key the stage
-            // record table is filtered on.
-            object where = new { characterId = userId };
-            var doColumns = new[] { "arenaAsyncStraightWinCount", "arenaAsyncStraightDefeatCount", "updateDatetime" };
-            GameConnector.dbConnector.Update<TableStageRecord>(column, where, doColumns);
+            object where = new { userId };
+            var doColumns = new[] { "straightWinCount", "straightDefeatCount", "updateDatetime" };
+            GameConnector.dbConnector.Update<TableStageArenaAsyncRecord>(column, where, doColumns);
         }
 
-        /// <summary>
-        /// Like the method above, this targets the stage record table keyed by characterId.
-        /// </summary>
         public void UpdateStageAuthNumber(ulong userId, ulong arenaAsyncAuthNumber)
         {
-            var column = new TableStageRecord
+            var column = new TableStageArenaAsyncRecord
             {
-                arenaAsyncAuthNumber = arenaAsyncAuthNumber,
+                stageAuthNumber = arenaAsyncAuthNumber,
                 updateDatetime = DateTime.Now
             };
-            object where = new { characterId = userId };
-            var doColumns = new[] { "arenaAsyncAuthNumber", "updateDatetime" };
-            GameConnector.dbConnector.Update<TableStageRecord>(column, where, doColumns);
+            object where = new { userId };
+            var doColumns = new[] { "stageAuthNumber", "updateDatetime" };
+            GameConnector.dbConnector.Update<TableStageArenaAsyncRecord>(column, where, doColumns);
         }
     }
 }

@@ -274,7 +274,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 				);
 
 			// Insert is the only path here that takes arenaAsyncAuthNumber as an argument. The
-			// update methods change it only through UpdateArenaAsyncAuthNumber or the full Update.
+			// update methods change it only through UpdateArenaAsyncAuthNumber.
 			GameConnector.dbConnector.Insert<TableStageRecord>(table);
         }
 
@@ -475,7 +475,6 @@ namespace PelveBex.EvilOfDarkness.Database.Game
                 "guardianRaidResetDatetime",
                 "guardianRaidRepeatCount",
                 "isRewardedFirstRepetitionGuardianRaid",
-                "arenaAsyncAuthNumber",
                 "arenaAsyncStartDatetime",
                 "arenaAsyncRemainPlayCount",
                 "arenaAsyncPlayCountMax",
@@ -486,7 +485,8 @@ namespace PelveBex.EvilOfDarkness.Database.Game
                 "updateDatetime",
 			};
 
-            // Every column of the row except the key is overwritten in one statement.
+            // Every column of the row except the key and arenaAsyncAuthNumber is overwritten in one
+            // statement.
             GameConnector.dbConnector.Update<TableStageRecord>(table, where, updateFieldNames);
         }
 
