@@ -22,7 +22,7 @@ namespace PelveBex.EvilOfDarkness.Database.Tests.Game
             };
         }
 
-        [Fact(Skip = "waits for table_stage_record")]
+        [Fact]
         public void StaffReadAUsersDataSendPostsAndSignUsersOut()
         {
             ulong a = TestDatabase.NewId(), b = TestDatabase.NewId();
