@@ -145,7 +145,7 @@ namespace PelveBex.EvilOfDarkness.Database.Authentication
 		/// <para>auth 로 로그인 시도했을 때 사용됩니다.</para>
 		/// <para>유저 번호(userId), 인증 번호(authenticationNumber)에 맞은 열을 선택합니다.</para>
 		/// </summary>
-		public void UpdateAccountUserByAuthNumber(ulong userId, sbyte platformType, string deviceModel,
+		public void UpdateAccountUserByAuthNumber(ulong userId, ulong authenticationNumber, sbyte platformType, string deviceModel,
 			string deviceOs, DateTime loginDateTime)
 		{
 			var ormTableSet = new TableAccountUser();
@@ -155,7 +155,7 @@ namespace PelveBex.EvilOfDarkness.Database.Authentication
 			ormTableSet.lastLoginDatetime = loginDateTime;
 			ormTableSet.updateDatetime = DateTime.Now;
 
-			var ormWhere = new { userId, ormTableSet.authenticationNumber };
+			var ormWhere = new { userId, authenticationNumber };
 			var orderBy = new string[] {"lastLoginDatetime", "platformType", "deviceModel", "deviceOs",
 				"updateDatetime" };
 			System.Diagnostics.Debug.Assert(AuthenticationConnector.dbConnector != null);
