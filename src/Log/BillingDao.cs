@@ -44,10 +44,10 @@ namespace PelveBex.EvilOfDarkness.Database.Log
             TableBilling dbData = new TableBilling();
             dbData.state = (sbyte)state;
 
-            // This matches a single row by its log number. Unlike the overload above, no column
-            // list is passed.
+            // This matches a single row by its log number. As in the overload above, the column
+            // list keeps the other defaults from being written.
             object by = new { logNo };
-            LogConnector.dbConnector.Update(dbData, by);
+            LogConnector.dbConnector.Update(dbData, by, new string[] { "state" });
         }
 
         /// <summary>

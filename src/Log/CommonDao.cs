@@ -21,7 +21,7 @@ namespace PelveBex.EvilOfDarkness.Database.Log {
         /// </summary>
         public IList<TableCommon> Select(string startDatetime, string endDatetime, ulong userId, bool withNolock = false) {
             string whereQuery = string.Format($" WHERE (`log_time` BETWEEN '{SqlText.Escape(startDatetime)}' AND '{SqlText.Escape(endDatetime)}') AND `user_id` = {userId}");
-            string[] tableColumns = { "logNo", "logTime", "characterId", "characterLevel", "type", "protocolCode", "content", "errorCode", "responce" };
+            string[] tableColumns = { "logNo", "logTime", "characterId", "characterLevel", "type", "protocolCode", "content", "errorCode", "response" };
 
             return LogConnector.dbConnector.Select<TableCommon>(whereQuery, tableColumns, withNolock);
         }

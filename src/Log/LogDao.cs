@@ -33,6 +33,7 @@ namespace PelveBex.EvilOfDarkness.Database.Log
         public readonly StageArenaAsyncRewardDao stageArenaAsyncRewardDao;
         public readonly StageEliteDao stageEliteDao;
         public readonly StageGuardianRaidDao stageGuardianRaidDao;
+        public readonly StageGuildWarDao stageGuildWarDao;
         public readonly StageNormalDao stageNormalDao;
         public readonly StageOccupationWarDao stageOccupationWarDao;
         public readonly StageOccupationWarRewardDao stageOccupationWarRewardDao;
@@ -72,6 +73,7 @@ namespace PelveBex.EvilOfDarkness.Database.Log
             this.stageArenaAsyncRewardDao = new StageArenaAsyncRewardDao();
             this.stageEliteDao = new StageEliteDao();
             this.stageGuardianRaidDao = new StageGuardianRaidDao();
+            this.stageGuildWarDao = new StageGuildWarDao();
             this.stageNormalDao = new StageNormalDao();
             this.stageOccupationWarDao = new StageOccupationWarDao();
             this.stageOccupationWarRewardDao = new StageOccupationWarRewardDao();
