@@ -15,12 +15,11 @@ namespace PelveBex.EvilOfDarkness.Database.Configuration
         #region 멤버 메서드
 
         /// <summary>
-        /// The key names here are snake_case, unlike the camelCase keys in the other DAOs. Both
-        /// enums are cast to int to match the stored codes.
+        /// Both enums are cast to int to match the stored codes.
         /// </summary>
         public TableGameService Select(eServiceLocation serviceCode, eMarketType marketType)
         {
-            var key = new { service_code = (int)serviceCode, market_type = (int)marketType };
+            var key = new { serviceCode = (int)serviceCode, marketType = (int)marketType };
 			return ConfigurationConnector.dbConnector.SingleSelect<TableGameService>(key, false);
 		}
 
