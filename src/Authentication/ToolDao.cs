@@ -73,6 +73,9 @@ namespace PelveBex.EvilOfDarkness.Database.Authentication
             table.state = sanctionsLevel;
             table.sanctionsEndDatetime = sanctionsEndDatetime;
 
+            if (userIds.Count == 0)
+                return;
+
             //where句に変な形になるため、手作りに
             string byColumnsWord = " WHERE `user_id` IN (";
             // Builds the id list by hand, e.g. ids 5, 9, 12 give " WHERE `user_id` IN (5, 9, 12)".

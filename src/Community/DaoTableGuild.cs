@@ -413,12 +413,12 @@ WHERE (`name` IN(");
                 var guildName = guildNames[i];
 
                 Debug.Assert(!string.IsNullOrEmpty(guildName));
-                // A null or empty name is left out of the list. If it is the final element, the
-                // previous entry has already written ", ", which leaves a trailing comma.
+                // A null or empty name is left out of the list; no comma follows the last name
+                // that is written.
                 if (string.IsNullOrEmpty(guildName))
                     continue;
 
-                int last = guildNames.Length.Last();
+                int last = Array.FindLastIndex(guildNames, n => !string.IsNullOrEmpty(n));
 
                 sb.Append($"'{EscapeSql(guildName)}'");
                 if (i < last)

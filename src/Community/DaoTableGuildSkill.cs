@@ -73,8 +73,8 @@ VALUES
         }
 
         /// <summary>
-        /// Sets one enhance level on many skills of one guild in a single UPDATE. Null input
-        /// returns before any SQL is built. An empty sequence produces IN(), which MySQL rejects.
+        /// Sets one enhance level on many skills of one guild in a single UPDATE. Null or
+        /// empty input returns before any SQL is built.
         /// </summary>
         public void UpdateBulk(ulong guildId, IEnumerable<int> skillCodes, int enhanceLevel)
         {
@@ -90,7 +90,7 @@ VALUES
                 nameof(TableGuildSkill.updateDatetime),
             };
 
-            if (skillCodes == null)
+            if (skillCodes == null || !skillCodes.Any())
                 return;
 
             StringBuilder sb = new StringBuilder();

@@ -69,10 +69,13 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 
 		/// <summary>
 		/// The ids are written straight into an IN list, separated by commas, so three ids 5, 8, 9
-		/// give "IN(5, 8, 9)".
+		/// give "IN(5, 8, 9)". No ids give an empty list.
 		/// </summary>
 		public IList<TableEquipmentItem> SelectBulk(ulong[] itemIds, bool withNolock = false)
 		{
+			if (0 == itemIds.Length)
+				return new List<TableEquipmentItem>();
+
 			var itemIdBuilder = new StringBuilder();
 			// The separator is added after every id except the one at the last index.
 			var lastIndex = IndexInt.Last(itemIds.Length);

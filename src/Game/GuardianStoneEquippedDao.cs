@@ -31,7 +31,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 		}
 		
 		/// <summary>
-		/// Only the stone code is listed, so the update timestamp set on the row is not written.
+		/// Writes the stone code and the update timestamp of one slot.
 		/// </summary>
 		public void Update(ulong characterId, sbyte slotIndex, int guardianStoneCode)
 		{
@@ -45,7 +45,8 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 				equipSlotIndex = slotIndex
 			}, new[]
 			{
-				"guardianStoneCode"
+				"guardianStoneCode",
+				"updateDatetime"
 			});
 		}
     }

@@ -156,14 +156,16 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         public IList<TablePlayer> SearchUserByFacebookIds(string[] facebookIds)
         {
             // The ID list is built into the SQL text, with each value quoted and passed through
-            // EscapeSqlString.
+            // EscapeSqlString. An empty array finds no users.
+            if (facebookIds.Length == 0)
+                return new List<TablePlayer>();
+
             var whereQuery = "WHERE `related_account_facebook` IN (";
-            foreach (var facebookId in facebookIds)
+            for (int i = 0; i < facebookIds.Length; ++i)
             {
-                // The closing parenthesis is added when an element equals the last one, so a value
-                // that also appears earlier closes the list early; an empty array leaves the list
-                // unclosed.
-                if (facebookIds.Last() == facebookId)
+                var facebookId = facebookIds[i];
+                // The closing parenthesis is added after the element at the last index.
+                if (i == facebookIds.Length - 1)
                 {
                     whereQuery += "'" + EscapeSqlString(facebookId) + "');";
                     continue;
@@ -197,11 +199,11 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 
             // The IDs are unsigned numbers written directly into the NOT IN list; an empty list
             // produces "NOT IN ()", which MySQL rejects.
-            foreach (var user in exceptUserIds)
+            for (int i = 0; i < exceptUserIds.Count; ++i)
             {
-                // Comparing with Last() means a duplicate of the final ID ends the list without a
-                // comma in the middle, which breaks the SQL text.
-                if (exceptUserIds.Last() == user)
+                var user = exceptUserIds[i];
+                // No comma follows the element at the last index.
+                if (i == exceptUserIds.Count - 1)
                 {
                     str += user + string.Empty;
                     continue;
@@ -684,15 +686,13 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 
             var selectBulk = new System.Text.StringBuilder("WHERE (`nickname` IN (");
             
-            // lastIndex is computed from the array length, not from the number of values actually
-            // added.
-            int lastIndex = PelveBex.Utility.IndexInt.Last(nicknames.Length);
+            // lastIndex is the index of the last nickname that is written, so the list closes there.
+            int lastIndex = Array.FindLastIndex(nicknames, n => !string.IsNullOrEmpty(n));
             for (int i = 0; i < nicknames.Length; i++)
             {
                 var nickname = nicknames[i];
                 System.Diagnostics.Debug.Assert(!string.IsNullOrEmpty(nickname));
-                // Null or empty entries are skipped, but if that entry is the last one, the list
-                // is never closed.
+                // Null or empty entries are skipped.
                 if (string.IsNullOrEmpty(nickname))
                     continue;
 

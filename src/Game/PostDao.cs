@@ -96,7 +96,10 @@ namespace PelveBex.EvilOfDarkness.Database.Game
             TablePost tablePost = new TablePost();
             tablePost.state = (byte)state;
 
-            // An empty postIds array produces "IN ()", which MySQL rejects.
+            // An empty postIds array changes nothing.
+            if (postIds.Length == 0)
+                return;
+
             string whereQuery = string.Format("WHERE `no` IN (");
 
             int index = 0;

@@ -20,11 +20,13 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 
         /// <summary>
         /// Nicknames are escaped by doubling backslashes and single quotes before they go inside
-        /// quotes in the SQL text, and null becomes an empty string. An empty list gives the
-        /// invalid clause IN ().
+        /// quotes in the SQL text, and null becomes an empty string. An empty list finds no users.
         /// </summary>
         public IList<TablePlayer> SearchUserByNicknames(IList<string> nicknames, bool withNolock = false)
         {
+            if (nicknames.Count == 0)
+                return new List<TablePlayer>();
+
             string where = "WHERE `nickname` IN (";
             for (int i = 0; i < nicknames.Count; i++)
             {
@@ -131,11 +133,13 @@ namespace PelveBex.EvilOfDarkness.Database.Game
             GameConnector.dbConnector.DirectlyQuery(query);
         }
         /// <summary>
-        /// The closing bracket is written after the last id, so an empty list leaves the clause
-        /// without one and the query fails.
+        /// The closing bracket is written after the last id; an empty list changes nothing.
         /// </summary>
         public void UpdateUsersOut(IList<ulong> userIds)
         {
+            if (userIds.Count == 0)
+                return;
+
             var where = " WHERE `user_id` IN (";
             for (int i = 0; i < userIds.Count; i++)
             {

@@ -24,6 +24,7 @@ namespace PelveBex.EvilOfDarkness.Database.Tests.Game
             Assert.Equal((102, 2, "{\"f\":2}", (sbyte)4, (sbyte)1, 0, false), (read.itemCode, read.enhanceLevel, read.fixedOptions, read.optionFactor, read.runestoneSocketSize, read.runestoneSocket1, read.locked));
             Assert.Equal(new[] { a, b }, items.SelectActived(first).Select(i => i.itemId).OrderBy(i => i));
             Assert.Equal(new[] { a, x }, items.SelectBulk(new[] { a, x }).Select(i => i.itemId).OrderBy(i => i));
+            Assert.Empty(items.SelectBulk(new ulong[0]));
 
             items.UpdateEnhanceLevel(first, a, 7);
             items.UpdateEnhanceLevel(second, b, 9);
