@@ -408,17 +408,16 @@ SELECT
 FROM `eod_community`.`table_guild` AS guild
 WHERE (`name` IN(");
 
+            // No comma follows the last name that is written.
+            int last = Array.FindLastIndex(guildNames, n => !string.IsNullOrEmpty(n));
             for (int i = 0; i < guildNames.Length; ++i)
             {
                 var guildName = guildNames[i];
 
                 Debug.Assert(!string.IsNullOrEmpty(guildName));
-                // A null or empty name is left out of the list; no comma follows the last name
-                // that is written.
+                // A null or empty name is left out of the list.
                 if (string.IsNullOrEmpty(guildName))
                     continue;
-
-                int last = Array.FindLastIndex(guildNames, n => !string.IsNullOrEmpty(n));
 
                 sb.Append($"'{EscapeSql(guildName)}'");
                 if (i < last)
