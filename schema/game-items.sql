@@ -1,4 +1,4 @@
--- Game: equipment, avatars, guardian stones, skills and servants (issue 9).
+-- Game: equipment, avatars, guardian stones, skills and servants.
 USE `eod_game`;
 
 CREATE TABLE `table_equipment_item` (
