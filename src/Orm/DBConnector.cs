@@ -35,12 +35,12 @@ namespace PelveBex.EvilOfDarkness.Orm.Dapper
         #region Select
         public IList<T> Select<T>(bool withNoLock = false)
         {
-            return Select<T>((string)null, null, withNoLock);
+            return Select<T>(null, null, withNoLock);
         }
 
         public IList<T> Select<T>(string[] selectBy, bool withNoLock = false)
         {
-            return Select<T>((string)null, selectBy, withNoLock);
+            return Select<T>(null, selectBy, withNoLock);
         }
 
         public IList<T> Select<T>(object whereKey, bool withNoLock)
