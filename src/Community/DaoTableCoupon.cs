@@ -36,8 +36,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
                 nameof(TableCoupon.expirationDate),
             };
 
-            var single = CommunityDao.dbConnector.SingleSelect<TableCoupon>(key, selectBy);
-            return single;
+            return CommunityDao.dbConnector.SingleSelect<TableCoupon>(key, selectBy);
         }
 
         /// <summary>
@@ -148,8 +147,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
                         "  INNER JOIN `eod_community`.`table_coupon_temp` AS t2" +
                         "     ON t1.`serial_number` = t2.`serial_number`;";
 
-            var result = CommunityDao.dbConnector.ExecuteScalar<bool>(sql);
-            return result;
+            return CommunityDao.dbConnector.ExecuteScalar<bool>(sql);
         }
     }
 }

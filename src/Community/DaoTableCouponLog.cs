@@ -20,8 +20,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
                 nameof(TableCouponLog.serialNumber),
             };
 
-            var single = CommunityDao.dbConnector.SingleSelect<TableCouponLog>(key, selectBy);
-            return single;
+            return CommunityDao.dbConnector.SingleSelect<TableCouponLog>(key, selectBy);
         }
 
         public void Insert(string couponGroup, ulong userId, string serialNumber, DateTime usedDatetime)

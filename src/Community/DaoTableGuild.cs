@@ -447,8 +447,7 @@ FROM `eod_community`.`table_guild` AS guild
 LIMIT " + count + ";";
 
             Debug.Assert(CommunityDao.dbConnector != null);
-            var tables = CommunityDao.dbConnector.Query<TableGuild>(sql, true);
-            return tables;
+            return CommunityDao.dbConnector.Query<TableGuild>(sql, true);
         }
 
         /// <summary>
@@ -488,8 +487,7 @@ FROM `eod_community`.`table_guild` AS guild
 LIMIT " + count + ";";
 
             Debug.Assert(CommunityDao.dbConnector != null);
-            var tables = CommunityDao.dbConnector.Query<TableGuild>(sql, true);
-            return tables;
+            return CommunityDao.dbConnector.Query<TableGuild>(sql, true);
         }
 
         /// <summary>

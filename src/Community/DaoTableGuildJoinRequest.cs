@@ -83,8 +83,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
             };
 
             Debug.Assert(CommunityDao.dbConnector != null);
-            var single = CommunityDao.dbConnector.SingleSelect<TableGuildJoinRequest>(key, selectBy);
-            return single;
+            return CommunityDao.dbConnector.SingleSelect<TableGuildJoinRequest>(key, selectBy);
         }
 
         /// <summary>
@@ -104,8 +103,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
             };
 
             Debug.Assert(CommunityDao.dbConnector != null);
-            var tables = CommunityDao.dbConnector.Select<TableGuildJoinRequest>(conditionWhere, selectBy);
-            return tables;
+            return CommunityDao.dbConnector.Select<TableGuildJoinRequest>(conditionWhere, selectBy);
         }
 
         /// <summary>
@@ -126,8 +124,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
             };
 
             Debug.Assert(CommunityDao.dbConnector != null);
-            var tables = CommunityDao.dbConnector.Select<TableGuildJoinRequest>(conditionWhere, selectBy);
-            return tables;
+            return CommunityDao.dbConnector.Select<TableGuildJoinRequest>(conditionWhere, selectBy);
         }
     }
 }

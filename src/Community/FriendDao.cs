@@ -31,9 +31,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
 			var ormTableWhere = new { userId };
 			// These are the columns read back, one row per friend of the user.
 			var orderBy = new string[] { "friendUserId", "trophySendDatetime" };
-			IList<TableFriend> tables = CommunityDao.dbConnector.Select<TableFriend>(ormTableWhere, orderBy);
-
-			return tables;
+			return CommunityDao.dbConnector.Select<TableFriend>(ormTableWhere, orderBy);
 		}
 
 		/// <summary>

@@ -43,8 +43,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
             System.Diagnostics.Debug.Assert(subDao != null);
             if (subDao == null)             return null;
 
-            IList<TablePartySquad> tables   = subDao.Select(playerId);
-            return tables;
+            return subDao.Select(playerId);
         }
 
         /// <summary>
@@ -108,8 +107,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
         {
             var ormWhere    = new {playerId};
             var orderBy     = new string[]{"joinedPlayerId", "lastJoinedDatetimeGuildWar"};
-            IList<TablePartySquad> tables   = CommunityDao.dbConnector.Select<TablePartySquad>(ormWhere, orderBy);
-            return tables;
+            return CommunityDao.dbConnector.Select<TablePartySquad>(ormWhere, orderBy);
         }
 
         /// <summary>
@@ -151,8 +149,7 @@ namespace PelveBex.EvilOfDarkness.Database.Community
         {
             var ormWhere    = new {playerId};
             var orderBy     = new string[]{"joinedPlayerId", "lastJoinedDatetimeGuardianRaid"};
-            IList<TablePartySquad> tables   = CommunityDao.dbConnector.Select<TablePartySquad>(ormWhere, orderBy);
-            return tables;
+            return CommunityDao.dbConnector.Select<TablePartySquad>(ormWhere, orderBy);
         }
 
         /// <summary>
