@@ -46,8 +46,7 @@ namespace PelveBex.EvilOfDarkness.Database.Authentication
 				"deviceModel", "deviceOs" };
 
 			System.Diagnostics.Debug.Assert(AuthenticationConnector.dbConnector != null);
-			TableAccountUser user_ = AuthenticationConnector.dbConnector.SingleSelect<TableAccountUser>(ormTableWhere, orderBy);
-			return user_;
+			return AuthenticationConnector.dbConnector.SingleSelect<TableAccountUser>(ormTableWhere, orderBy);
 		}
 
 		/// <summary>
@@ -61,8 +60,7 @@ namespace PelveBex.EvilOfDarkness.Database.Authentication
 				"deviceModel", "deviceOs" };
 
 			System.Diagnostics.Debug.Assert(AuthenticationConnector.dbConnector != null);
-            TableAccountUser user_ = AuthenticationConnector.dbConnector.SingleSelect<TableAccountUser>(ormTableWhere, orderBy);
-			return user_;
+			return AuthenticationConnector.dbConnector.SingleSelect<TableAccountUser>(ormTableWhere, orderBy);
 		}
 
 		/// <summary>
@@ -76,8 +74,7 @@ namespace PelveBex.EvilOfDarkness.Database.Authentication
 				"deviceModel", "deviceOs" };
 
 			System.Diagnostics.Debug.Assert(AuthenticationConnector.dbConnector != null);
-			TableAccountUser user_ = AuthenticationConnector.dbConnector.SingleSelect<TableAccountUser>(ormTableWhere, orderBy);
-			return user_;
+			return AuthenticationConnector.dbConnector.SingleSelect<TableAccountUser>(ormTableWhere, orderBy);
 		}
 
 		/// <summary>
