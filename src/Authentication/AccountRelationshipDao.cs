@@ -18,19 +18,19 @@ namespace PelveBex.EvilOfDarkness.Database.Authentication
             string escapedAccount = (account ?? string.Empty).Replace("\\", "\\\\").Replace("'", "''");
             // With onlyRelated, only rows whose related flag is set count. Otherwise any row for
             // the account counts, including links that were turned off.
-            string lambda = onlyRelated
+            string whereSql = onlyRelated
                     ? $"WHERE (`account` = '{escapedAccount}') AND (`related` = 1)"
                     : $"WHERE (`account` = '{escapedAccount}')";
 
-            return AuthenticationConnector.dbConnector.SelectExist<TableAccountRelationship>(lambda, withNolock);
+            return AuthenticationConnector.dbConnector.SelectExist<TableAccountRelationship>(whereSql, withNolock);
         }
         public bool Exist(ulong userId, eAccountRelation relationType)
         {
             // The id and enum are numeric, so they go into the WHERE text without escaping. The
             // enum is cast to sbyte to match the stored relation_type value.
-            string lambda = $"WHERE (`user_id` = '{userId}') AND (`relation_type` = '{(sbyte)relationType}') AND (`related` = 1)";
+            string whereSql = $"WHERE (`user_id` = '{userId}') AND (`relation_type` = '{(sbyte)relationType}') AND (`related` = 1)";
 
-            return AuthenticationConnector.dbConnector.SelectExist<TableAccountRelationship>(lambda, false);
+            return AuthenticationConnector.dbConnector.SelectExist<TableAccountRelationship>(whereSql, false);
         }
 
         /// <summary>
