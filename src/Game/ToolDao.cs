@@ -64,7 +64,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         /// </summary>
         public IList<TableEquipmentItem> GetEquipmentItems(ulong characterId, bool withNolock = false)
         {
-            var where = new { ownerCharacterId = characterId, state = (sbyte)0 };
+            var where = new { ownerCharacterId = characterId, state = (sbyte)eItemState.ACTIVE };
             string[] columns = { "itemId", "itemCode", "enhanceLevel", "creationDatetime" };
 
             return GameConnector.dbConnector.Select<TableEquipmentItem>(where, columns, withNolock);
