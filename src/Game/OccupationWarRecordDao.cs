@@ -20,8 +20,8 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         {
             // Filters by user, mode and season, so records from other seasons are never mixed into
             // the result.
-            var ity = new { userId, mode, seasonNumber };
-            return GameConnector.dbConnector.Select<TableOccupationWarRecord>(ity);
+            var where = new { userId, mode, seasonNumber };
+            return GameConnector.dbConnector.Select<TableOccupationWarRecord>(where);
         }
 
         /// <summary>
@@ -69,18 +69,18 @@ namespace PelveBex.EvilOfDarkness.Database.Game
             var table = new TableOccupationWarRecord(userId, (sbyte)mode, seasonNumber, (sbyte)recordType, record, grade, DateTime.Now);
             // A record is found by user, mode, season and record type, so each user keeps one row
             // per record type in a season and mode.
-            var ity = new { userId, mode = (sbyte)mode, seasonNumber, recordType = (sbyte)recordType };
+            var where = new { userId, mode = (sbyte)mode, seasonNumber, recordType = (sbyte)recordType };
 
             // Only the record value and update time are changed; the grade column keeps the value
             // it already has in the table.
-            string[] insertColumnNames =
+            string[] updateColumnNames =
             {
                 "record",
                 "updateDatetime"
             };
 
             // Update time is local server time, taken when the row object is built.
-            GameConnector.dbConnector.Update(table, ity, insertColumnNames);
+            GameConnector.dbConnector.Update(table, where, updateColumnNames);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
             // needs not-equal conditions on state. All inserted values are numbers, so no quoting
             // is needed. Example: user 7, season 3 gives "`user_id` = 7 AND `season_number` = 3",
             // followed by the two state exclusions; the table has no mode column.
-            var correlation = string.Format(
+            var whereText = string.Format(
                     "WHERE (`user_id` = {0}) AND (`season_number` = {2}) AND (`state` != {3}) AND (`state` != {4})", 
                     userId,
                     (sbyte)mode,
@@ -30,7 +30,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
                     (sbyte)eAchievementState.COMPLETE,
                     (sbyte)eAchievementState.LOCKED);
 
-            return GameConnector.dbConnector.Select<TableOccupationWarReward>(correlation);
+            return GameConnector.dbConnector.Select<TableOccupationWarReward>(whereText);
         }
 
         /// <summary>
@@ -44,9 +44,9 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         {
             // Mode is not part of this key, so one reward row covers a user, season and reward
             // code across all modes.
-            var ity = new { userId, seasonNumber, rewardCode };
+            var where = new { userId, seasonNumber, rewardCode };
             // Expects at most one matching row for the user, season and reward code.
-            return GameConnector.dbConnector.SingleSelect<TableOccupationWarReward>(ity);
+            return GameConnector.dbConnector.SingleSelect<TableOccupationWarReward>(where);
         }
 
         /// <summary>
@@ -84,16 +84,16 @@ namespace PelveBex.EvilOfDarkness.Database.Game
             var table = new TableOccupationWarReward(userId, seasonNumber, rewardCode, (sbyte)state, DateTime.Now);
             // Uses the same three-part key as Select, so the row being changed is the one Select
             // would return.
-            var ity = new { userId, seasonNumber, rewardCode };
+            var where = new { userId, seasonNumber, rewardCode };
 
             // Only the state and update time change; the key columns stay as they are.
-            string[] insertColumnNames =
+            string[] updateColumnNames =
             {
                 "state",
                 "updateDatetime"
             };
 
-            GameConnector.dbConnector.Update(table, ity, insertColumnNames);
+            GameConnector.dbConnector.Update(table, where, updateColumnNames);
         }
     }
 }

@@ -18,8 +18,8 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         {
             // Filters on the user alone, so rows for every war mode the user has come back
             // together.
-            var ity = new { userId };
-            return GameConnector.dbConnector.Select<TableStageOccupationWarAccomplishment>(ity);
+            var where = new { userId };
+            return GameConnector.dbConnector.Select<TableStageOccupationWarAccomplishment>(where);
         }
 
         /// <summary>
@@ -52,11 +52,11 @@ namespace PelveBex.EvilOfDarkness.Database.Game
             var table = new TableStageOccupationWarAccomplishment(userId, (sbyte)mode, stageAuthNumber, startDateTime, nowDateTime);
             // A row is found by user and mode together, so each user has at most one stage row per
             // mode for this update to target.
-            var ity = new { userId, mode = (sbyte)mode };
+            var where = new { userId, mode = (sbyte)mode };
 
             // Only these three columns are written; the user id and mode in the row stay as they
             // are.
-            string[] insertColumnNames =
+            string[] updateColumnNames =
             {
                 "stageAuthNumber",
                 "startDatetime",
@@ -65,7 +65,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 
             // The start time is whatever the caller passes, while the update time is always the
             // moment of this call.
-            GameConnector.dbConnector.Update(table, ity, insertColumnNames);
+            GameConnector.dbConnector.Update(table, where, updateColumnNames);
         }
     }
 }
