@@ -16,7 +16,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         }
 
         /// <summary>
-        /// The same four fields are both set here and passed as exceptParameters, so any change to
+        /// The same four fields are both set here and passed as insertColumns, so any change to
         /// this list changes which values are written.
         /// </summary>
         public void Insert(ulong characterId, int worthCode, int amount)
@@ -26,9 +26,9 @@ namespace PelveBex.EvilOfDarkness.Database.Game
             data.worthCode = worthCode;
             data.amount = amount;
             data.updateDatetime = DateTime.Now;
-            string[] exceptParameters = { "characterId", "worthCode", "amount", "updateDatetime" };
+            string[] insertColumns = { "characterId", "worthCode", "amount", "updateDatetime" };
 
-            GameConnector.dbConnector.Insert(data, exceptParameters);
+            GameConnector.dbConnector.Insert(data, insertColumns);
         }
 
         /// <summary>
