@@ -24,15 +24,15 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         /// </summary>
         public void Insert(ulong characterId, int productCode, int count, DateTime updateDatetime)
         {
-            var tableShopBuyCount = new TableRePurchaseCount();
-            tableShopBuyCount.characterId = characterId;
-            tableShopBuyCount.productCode = productCode;
-            tableShopBuyCount.count = count;
+            var tableRePurchaseCount = new TableRePurchaseCount();
+            tableRePurchaseCount.characterId = characterId;
+            tableRePurchaseCount.productCode = productCode;
+            tableRePurchaseCount.count = count;
             // A negative count wraps around when cast to ulong.
-            tableShopBuyCount.accumulateCount = (ulong)count;
-            tableShopBuyCount.updateDatetime = updateDatetime;
+            tableRePurchaseCount.accumulateCount = (ulong)count;
+            tableRePurchaseCount.updateDatetime = updateDatetime;
 
-            GameConnector.dbConnector.Insert<TableRePurchaseCount>(tableShopBuyCount);
+            GameConnector.dbConnector.Insert<TableRePurchaseCount>(tableRePurchaseCount);
         }
 
         /// <summary>
@@ -40,15 +40,15 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         /// </summary>
         public void Update(ulong characterId, int productCode, int count, ulong accumulateCount, DateTime updateDatetime)
         {
-            var tableShopBuyCount = new TableRePurchaseCount();
-            tableShopBuyCount.count = count;
-            tableShopBuyCount.accumulateCount = accumulateCount;
-            tableShopBuyCount.updateDatetime = updateDatetime;
+            var tableRePurchaseCount = new TableRePurchaseCount();
+            tableRePurchaseCount.count = count;
+            tableRePurchaseCount.accumulateCount = accumulateCount;
+            tableRePurchaseCount.updateDatetime = updateDatetime;
 
             object whereQuery = new { characterId, productCode };
             var updateParam = new[] { "count", "accumulateCount", "updateDatetime" };
 
-            GameConnector.dbConnector.Update<TableRePurchaseCount>(tableShopBuyCount, whereQuery, updateParam);
+            GameConnector.dbConnector.Update<TableRePurchaseCount>(tableRePurchaseCount, whereQuery, updateParam);
         }
 
         /// <summary>
