@@ -58,8 +58,8 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 
         public void Insert(ulong userId, ulong characterId, eAchievementGroupHigh groupHigh, eAchievementGroupMid groupMid, int groupLow, int grade, long record)
         {
-            var record1 = new TableAchievementRecord(userId, characterId, (int)groupHigh, (int)groupMid, groupLow, grade, record, DateTime.Now);
-            GameConnector.dbConnector.Insert(record1);
+            var achievementRecord = new TableAchievementRecord(userId, characterId, (int)groupHigh, (int)groupMid, groupLow, grade, record, DateTime.Now);
+            GameConnector.dbConnector.Insert(achievementRecord);
         }
 
         /// <summary>
