@@ -104,15 +104,15 @@ namespace PelveBex.EvilOfDarkness.Database.Game
 
             int index = 0;
 
-            foreach (ulong tempPostIndex in postIds)
+            foreach (ulong postId in postIds)
             {
                 if (index < postIds.Length - 1)
                 {
-                    whereQuery += tempPostIndex + ",";
+                    whereQuery += postId + ",";
                 }
                 else
                 {
-                    whereQuery += tempPostIndex;
+                    whereQuery += postId;
                 }
 
                 ++index;
