@@ -17,10 +17,10 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         /// </summary>
         public IList<TablePlayer> GetAllUserIds()
         {
-            string str = "SELECT `user_id` from `eod_game`.`table_player`";
+            string query = "SELECT `user_id` from `eod_game`.`table_player`";
             // The false argument is passed straight to the connector; its meaning is defined
             // there.
-            return GameConnector.dbConnector.Query<TablePlayer>(str, false);
+            return GameConnector.dbConnector.Query<TablePlayer>(query, false);
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         {
             // Picks a random starting user ID between 0 and MAX(user_id) - 1 and scans upward from
             // it, which avoids ordering the whole table by RAND().
-            var str = "SELECT result.`user_id`"
+            var query = "SELECT result.`user_id`"
                         + "   FROM (" 
                         + "          SELECT `user_id`"
                         + "            FROM `eod_game`.`table_player` AS t1" 
@@ -205,23 +205,23 @@ namespace PelveBex.EvilOfDarkness.Database.Game
                 // No comma follows the element at the last index.
                 if (i == exceptUserIds.Count - 1)
                 {
-                    str += user + string.Empty;
+                    query += user + string.Empty;
                     continue;
                 }
 
-                str += user + ", ";
+                query += user + ", ";
             }
 
             // With a level of 30 and a value of 5, the range is 25 to 35; the value is used as a
             // half-width on each side.
-            str += ") AND (`guardian_level` BETWEEN " + (guardianLevel - friendRecommandValue) + " AND " + (guardianLevel + friendRecommandValue) + ") ";
+            query += ") AND (`guardian_level` BETWEEN " + (guardianLevel - friendRecommandValue) + " AND " + (guardianLevel + friendRecommandValue) + ") ";
             // Leaves out players whose nickname begins with "[empty]".
-            str += " AND `nickname` NOT LIKE '[empty]%' ";
+            query += " AND `nickname` NOT LIKE '[empty]%' ";
 
             // The inner query takes the first 500 rows from the random start point, and the outer
             // query returns 20 of them in random order.
-            str += " ORDER BY `user_id` LIMIT 500) AS result ORDER BY RAND() LIMIT 20; ";
-            return GameConnector.dbConnector.Query<TablePlayer>(str, true);
+            query += " ORDER BY `user_id` LIMIT 500) AS result ORDER BY RAND() LIMIT 20; ";
+            return GameConnector.dbConnector.Query<TablePlayer>(query, true);
         }
 
         /// <summary>
