@@ -19,8 +19,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         {
             // The grade is cast to sbyte so the where value has the same type as the stored
             // column.
-            sbyte grade = (sbyte)servantGrade;
-            object whereQuery = new { characterId, servantGrade = grade };
+            object whereQuery = new { characterId, servantGrade = (sbyte)servantGrade };
             return GameConnector.dbConnector.SingleSelect<TableServantCollectionReward>(whereQuery);
         }
 
@@ -40,8 +39,7 @@ namespace PelveBex.EvilOfDarkness.Database.Game
         {
             var tableData = new TableServantCollectionReward(characterId, (sbyte)servantGrade, isRewarded, DateTime.Now);
 
-            sbyte grade = (sbyte)servantGrade;
-            object whereQuery = new { characterId, servantGrade = grade };
+            object whereQuery = new { characterId, servantGrade = (sbyte)servantGrade };
             var updateParam = new[] { "isRewarded", "updateDatetime" };
 
             GameConnector.dbConnector.Update<TableServantCollectionReward>(tableData, whereQuery, updateParam);
